@@ -137,7 +137,7 @@ namespace ABMUSB
             }
         }
 
-        private SerialPort serial = new SerialPort();
+        private SerialPort serial = new SerialPortEx();
         private System.Timers.Timer time_timer = new System.Timers.Timer();
         private System.Timers.Timer loop_timer = new System.Timers.Timer();
 
