@@ -421,6 +421,7 @@ namespace ABMUSB
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.richData.BackColor = System.Drawing.SystemColors.Window;
+            this.richData.ContextMenuStrip = this.menu_show_recv;
             this.richData.Font = new System.Drawing.Font("宋体", 10F);
             this.richData.Location = new System.Drawing.Point(6, 50);
             this.richData.Name = "richData";
