@@ -7,8 +7,9 @@ set -eu
 root=$(cd "$(dirname "$0")/.." && pwd)
 device_end=$(mktemp -u /tmp/abmdevice.XXXXXX)
 socat pty,raw,echo=0,link=/dev/ttyUSB0 pty,raw,echo=0,link="$device_end" &
-socat_pid=$!
-trap 'kill $socat_pid 2>/dev/null' EXIT
+pids=$!
+trap 'kill $pids 2>/dev/null' EXIT
 while [ ! -e /dev/ttyUSB0 ] || [ ! -e "$device_end" ]; do sleep 0.1; done
 mono "$root/stubs/ABMDevice/bin/Debug/net48/ABMDevice.exe" "$device_end" &
+pids="$! $pids"
 LD_PRELOAD="$root/stubs/ptyioctl/ptyioctl.so" mono "$root/src/ABMUSB/bin/Debug/net48/ABMUSB.exe"

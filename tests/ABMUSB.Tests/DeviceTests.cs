@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -157,12 +156,8 @@ namespace ABMUSB.Tests
                 app.Click("btnSendCmd");
                 Assert.Equal("AT+VER\r\n", pty.Take("\n"));
                 Assert.Equal("命令发送:8", app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdSendCounter").Text));
-                app.Ui(() =>
-                {
-                    app.Get<CheckBox>("chkNewline").Checked = false;
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(app.Get<TextBox>("cmdTextBox"), new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
-                });
+                app.Ui(() => app.Get<CheckBox>("chkNewline").Checked = false);
+                app.Raise("cmdTextBox", "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Return));
                 Assert.Equal("AT+VER", pty.Take("VER"));
                 Wait.For(() => app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdSendCounter").Text) == "命令发送:14");
             }

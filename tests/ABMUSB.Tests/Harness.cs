@@ -110,6 +110,30 @@ namespace ABMUSB.Tests
             return message;
         }
 
+        // Answers the modal file dialog titled so with the path, as a click on its Save button.
+        public void AnswerFileDialog(string title, string path)
+        {
+            Form dialog = Wait.For(() => Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && f.Text == title)));
+            Ui(() =>
+            {
+                List<Control> controls = new List<Control> { dialog };
+                for (int i = 0; i < controls.Count; i++)
+                {
+                    controls.AddRange(controls[i].Controls.Cast<Control>());
+                }
+                controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            });
+            Wait.For(() => Ui(() => !Application.OpenForms.Cast<Form>().Contains(dialog)));
+        }
+
+        // Raises a protected event method of a control, as the user's action would (OnDropDown, OnKeyDown, ...).
+        public void Raise(string control, string method, EventArgs e)
+        {
+            Control target = Get<Control>(control);
+            Ui(() => target.GetType().GetMethod(method, Private, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e }));
+        }
+
         public void Connect(string port)
         {
             Ui(() =>
