@@ -66,7 +66,7 @@ namespace ABMUSB.Tests
             thread.Start();
             Assert.True(shown.WaitOne(10000), "the window did not open");
             Application.Idle -= idle;
-            Form = Application.OpenForms.OfType<frmMain>().Single();
+            Form = Application.OpenForms.OfType<frmMain>().Last();
         }
 
         public T Get<T>(string field)
