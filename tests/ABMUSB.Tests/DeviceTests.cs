@@ -17,7 +17,7 @@ namespace ABMUSB.Tests
                 app.Connect(pty.ProgramEnd);
                 pty.Write("Log: boot ok");
                 Wait.For(() => app.Text("richData").Contains("Log: boot ok"));
-                Assert.Equal("日志接收:12", app.Ui(() => app.Get<ToolStripStatusLabel>("slabLogRecvCounter").Text));
+                Assert.Equal("日志接收:12", app.Text("slabLogRecvCounter"));
             }
         }
 
@@ -34,7 +34,7 @@ namespace ABMUSB.Tests
                 Assert.Equal("当前RunAppNum:0001", app.CloseBox("硬件回复"));
                 Assert.Equal(App.Mac, app.Text("textBoxTargetMac"));
                 Assert.Contains("MAC:" + App.Mac + ";03&*GET* RunAppNum:[0001]", app.Text("richCmd"));
-                Assert.Equal("命令接收:92", app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdRecvCounter").Text));
+                Assert.Equal("命令接收:92", app.Text("slabCmdRecvCounter"));
             }
         }
 
@@ -155,11 +155,11 @@ namespace ABMUSB.Tests
                 });
                 app.Click("btnSendCmd");
                 Assert.Equal("AT+VER\r\n", pty.Take("\n"));
-                Assert.Equal("命令发送:8", app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdSendCounter").Text));
+                Assert.Equal("命令发送:8", app.Text("slabCmdSendCounter"));
                 app.Ui(() => app.Get<CheckBox>("chkNewline").Checked = false);
                 app.Raise("cmdTextBox", "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Return));
                 Assert.Equal("AT+VER", pty.Take("VER"));
-                Wait.For(() => app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdSendCounter").Text) == "命令发送:14");
+                Wait.For(() => app.Text("slabCmdSendCounter") == "命令发送:14");
             }
         }
 

@@ -84,9 +84,10 @@ namespace ABMUSB.Tests
             Form.Invoke(action);
         }
 
-        public string Text(string control)
+        // The text of a control or of a status bar label.
+        public string Text(string field)
         {
-            return Ui(() => Get<Control>(control).Text);
+            return Ui(() => Get<object>(field) is Control control ? control.Text : Get<ToolStripItem>(field).Text);
         }
 
         // Clicks the button once it is enabled (a command disables them for 1.5 s); does not wait for
@@ -100,20 +101,20 @@ namespace ABMUSB.Tests
         // Waits for the modal message box captioned so, closes it and gives its message.
         public string CloseBox(string caption)
         {
-            Form box = Wait.For(() => Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && f.Text == caption)));
+            Form box = Dialog(caption);
             string message = Ui(() =>
             {
                 box.DialogResult = DialogResult.OK;
                 return (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
             });
-            Wait.For(() => Ui(() => !Application.OpenForms.Cast<Form>().Contains(box)));
+            WaitClosed(box);
             return message;
         }
 
         // Answers the modal file dialog titled so with the path, as a click on its Save button.
         public void AnswerFileDialog(string title, string path)
         {
-            Form dialog = Wait.For(() => Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && f.Text == title)));
+            Form dialog = Dialog(title);
             Ui(() =>
             {
                 List<Control> controls = new List<Control> { dialog };
@@ -124,6 +125,16 @@ namespace ABMUSB.Tests
                 controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
             });
+            WaitClosed(dialog);
+        }
+
+        private Form Dialog(string caption)
+        {
+            return Wait.For(() => Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && f.Text == caption)));
+        }
+
+        private void WaitClosed(Form dialog)
+        {
             Wait.For(() => Ui(() => !Application.OpenForms.Cast<Form>().Contains(dialog)));
         }
 

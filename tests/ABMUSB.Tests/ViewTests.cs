@@ -87,12 +87,12 @@ namespace ABMUSB.Tests
 
                 app.Click("butClearRichData");
                 Wait.For(() => app.Text("richData") == "");
-                Assert.Equal("日志接收:0", app.Ui(() => app.Get<ToolStripStatusLabel>("slabLogRecvCounter").Text));
+                Assert.Equal("日志接收:0", app.Text("slabLogRecvCounter"));
                 Assert.NotEqual("", app.Text("richCmd"));
                 app.Click("butClearRichCmd");
                 Wait.For(() => app.Text("richCmd") == "");
-                Assert.Equal("命令发送:0", app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdSendCounter").Text));
-                Assert.Equal("命令接收:0", app.Ui(() => app.Get<ToolStripStatusLabel>("slabCmdRecvCounter").Text));
+                Assert.Equal("命令发送:0", app.Text("slabCmdSendCounter"));
+                Assert.Equal("命令接收:0", app.Text("slabCmdRecvCounter"));
             }
         }
 
@@ -129,7 +129,7 @@ namespace ABMUSB.Tests
 
                 app.Ui(() => app.Get<ToolStripMenuItem>("ClearToolStripMenuItem").PerformClick());
                 Assert.Equal("", app.Text("richData"));
-                Assert.Equal("日志接收:0", app.Ui(() => app.Get<ToolStripStatusLabel>("slabLogRecvCounter").Text));
+                Assert.Equal("日志接收:0", app.Text("slabLogRecvCounter"));
             }
         }
     }
