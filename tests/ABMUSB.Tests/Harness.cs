@@ -159,8 +159,11 @@ namespace ABMUSB.Tests
 
         public void Dispose()
         {
-            // Closed while timer1 (which re-enables the buttons 1.5 s after a command) runs, Mono's message loop never ends.
-            Wait.For(() => Ui(() => !Get<System.Windows.Forms.Timer>("timer1").Enabled));
+            // Mono ends the program's loop only if the window closes while the loop's own context is current,
+            // not a message box's that is still winding down.
+            Type loop = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+            Wait.For(() => Ui(() => ((ApplicationContext)loop.GetProperty("Context", Private | BindingFlags.Public)
+                .GetValue(loop.GetProperty("Current", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null))).MainForm == Form));
             Form.BeginInvoke(new Action(Form.Close));
             Assert.True(thread.Join(10000), "the program did not end");
         }

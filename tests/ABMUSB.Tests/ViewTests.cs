@@ -66,7 +66,7 @@ namespace ABMUSB.Tests
 
                 app.Click("butDataSave");
                 app.AnswerFileDialog("保存数据", savedFile);
-                Assert.Equal(app.Text("richData"), File.ReadAllText(savedFile));
+                Wait.For(() => File.Exists(savedFile) && File.ReadAllText(savedFile) == app.Text("richData"));
             }
         }
 
