@@ -47,13 +47,11 @@ namespace ABMDevice
                         {
                             continue;
                         }
-                        Write(port, "Log: command " + m.Groups[2].Value + m.Groups[3].Value + "&" + m.Groups[4].Value);
+                        string nn = m.Groups[2].Value + m.Groups[3].Value;
+                        Write(port, "Log: command " + nn + "&" + m.Groups[4].Value);
                         Thread.Sleep(100);
                         string reply = Answer(m.Groups[2].Value == "1", m.Groups[3].Value[0] - '0', m.Groups[4].Value);
-                        if (reply != null)
-                        {
-                            Write(port, "(r" + reply.Length.ToString().PadLeft(3, '0') + "0MAC:" + Mac + ";" + m.Groups[2].Value + m.Groups[3].Value + "&" + reply + "$X)");
-                        }
+                        Write(port, "(r" + reply.Length.ToString().PadLeft(3, '0') + "0MAC:" + Mac + ";" + nn + "&" + reply + "$X)");
                     }
                 }
             }
