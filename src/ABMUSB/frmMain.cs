@@ -1311,6 +1311,11 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
         private void slab_info_Click(object sender, EventArgs e)
         {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "https://shop.example");
+                return;
+            }
             System.Diagnostics.Process.Start("https://shop.example");
         }
 

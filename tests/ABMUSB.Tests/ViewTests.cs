@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
@@ -9,7 +10,7 @@ using Xunit;
 
 namespace ABMUSB.Tests
 {
-    // The port settings and the two views, with their status bar counters.
+    // The port settings and the two views, with their status bar counters and link.
     public class ViewTests
     {
         [Fact]
@@ -130,6 +131,31 @@ namespace ABMUSB.Tests
                 app.Ui(() => app.Get<ToolStripMenuItem>("ClearToolStripMenuItem").PerformClick());
                 Assert.Equal("", app.Text("richData"));
                 Assert.Equal("日志接收:0", app.Text("slabLogRecvCounter"));
+            }
+        }
+
+        [Fact]
+        public void FabrikamLinkHandsTheShopToXdgOpenAndTheWindowStays()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string called = Path.Combine(folder, "called");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$@\" > " + called + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                using (App app = new App())
+                {
+                    app.Ui(() => app.Get<ToolStripStatusLabel>("slab_info").PerformClick());
+                    Wait.For(() => File.Exists(called) && File.ReadAllText(called) == "https://shop.example\n");
+                    Assert.True(app.Ui(() => app.Form.Visible));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
     }
