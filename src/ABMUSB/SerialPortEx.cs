@@ -21,21 +21,25 @@ namespace ABMUSB
                 null, new Type[] { typeof(SerialDataReceivedEventArgs) }, null);
             object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic,
                 null, new object[] { SerialData.Chars }, null);
+            // 线程只弱引用串口：串口不再被使用、被回收后线程结束
+            WeakReference<SerialPort> weakPort = new WeakReference<SerialPort>(this);
             Thread watcher = new Thread(() =>
             {
-                while (true)
+                SerialPort port;
+                while (weakPort.TryGetTarget(out port))
                 {
                     try
                     {
-                        if (IsOpen && BytesToRead > 0)
+                        if (port.IsOpen && port.BytesToRead > 0)
                         {
-                            onDataReceived.Invoke(this, new object[] { args });
+                            onDataReceived.Invoke(port, new object[] { args });
                         }
                     }
                     catch (Exception)
                     {
                         // 串口在查看时被关闭：下一轮再看
                     }
+                    port = null;
                     Thread.Sleep(10);
                 }
             });

@@ -95,7 +95,7 @@ namespace ABMUSB
                         DEV_BROADCAST_HDR broadcastHeader = (DEV_BROADCAST_HDR)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_HDR));
                         if (broadcastHeader.dbch_devicetype == DBT_DEVTYP_PORT)
                         {
-                            string port = Marshal.PtrToStringUni((IntPtr)((m.LParam.ToInt32() + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed)))));
+                            string port = Marshal.PtrToStringUni((IntPtr)((m.LParam.ToInt64() + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed)))));
                             Console.WriteLine("Port '" + port + "' arrived.");
                         }
                         break;
@@ -103,7 +103,7 @@ namespace ABMUSB
                         DEV_BROADCAST_HDR broadcastHeader1 = (DEV_BROADCAST_HDR)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_HDR));
                         if (broadcastHeader1.dbch_devicetype == DBT_DEVTYP_PORT)
                         {
-                            string port = Marshal.PtrToStringUni((IntPtr)((m.LParam.ToInt32() + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed)))));
+                            string port = Marshal.PtrToStringUni((IntPtr)((m.LParam.ToInt64() + Marshal.SizeOf(typeof(DEV_BROADCAST_PORT_Fixed)))));
                             Console.WriteLine("Port '" + port + "' removed.");
                             if (port.CompareTo(serial.PortName) == 0)
                             {
@@ -527,8 +527,8 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             {
                 string TargetMac = this.textBoxTargetMac.Text.ToString().Trim();
                 string Path = this.paramTextBox.Text.ToString();
-                string cmdBuf = "(c" + Path.Length.ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";14&" + Path + "$X)";
-                if (TargetMac.Equals(string.Empty) || Path.Equals(string.Empty))
+                string cmdBuf = "(c" + System.Text.Encoding.Default.GetByteCount(Path).ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";14&" + Path + "$X)";
+                if (TargetMac.Equals(string.Empty) || Path.Equals(string.Empty) || Path.Equals("请输入负载参数"))
                 {
                     MessageBox.Show("请点击\"广播获取MAC\"或者输入正确的FTP路径！", "警告",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -815,7 +815,11 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
         {
             while (read_buffer.Count > 0)
             {
-                string cmdBuf = read_buffer.Dequeue();
+                string cmdBuf;
+                lock (read_buffer)
+                {
+                    cmdBuf = read_buffer.Dequeue();
+                }
                 BeginInvoke(new EventHandler(delegate
                 {
                     countCmdRecv += cmdBuf.Length;
@@ -847,7 +851,10 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         if (strTemp.IndexOf(")") >= 0)
                         {
                             hasCmdHead = false;
-                            read_buffer.Enqueue(cmdFrame);
+                            lock (read_buffer)
+                            {
+                                read_buffer.Enqueue(cmdFrame);
+                            }
                             cmdFrame = "";
                         }
                     }
@@ -1133,6 +1140,10 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             if (read_buffer.Count() > 0)
             {
                 state.PushBoolean(true);
+                lock (read_buffer)
+                {
+                    state.PushString(read_buffer.Dequeue());
+                }
             }
             else
             {
@@ -1274,7 +1285,10 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return true;
             }
-            read_buffer.Clear();
+            lock (read_buffer)
+            {
+                read_buffer.Clear();
+            }
             return false;
         }
 
@@ -1621,8 +1635,8 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             {
                 string TargetMac = this.textBoxTargetMac.Text.ToString().Trim();
                 string paramBuf = this.paramTextBox.Text.ToString();
-                string cmdBuf = "(c" + paramBuf.Length.ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";15&" + paramBuf + "$X)";
-                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty))
+                string cmdBuf = "(c" + System.Text.Encoding.Default.GetByteCount(paramBuf).ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";15&" + paramBuf + "$X)";
+                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty) || paramBuf.Equals("请输入负载参数"))
                 {
                     MessageBox.Show("请点击\"广播获取MAC\"或者输入正确的FTP账户！", "警告",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1686,8 +1700,8 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             {
                 string TargetMac = this.textBoxTargetMac.Text.ToString().Trim();
                 string paramBuf = this.paramTextBox.Text.ToString();
-                string cmdBuf = "(c" + paramBuf.Length.ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";16&" + paramBuf + "$X)";
-                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty))
+                string cmdBuf = "(c" + System.Text.Encoding.Default.GetByteCount(paramBuf).ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";16&" + paramBuf + "$X)";
+                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty) || paramBuf.Equals("请输入负载参数"))
                 {
                     MessageBox.Show("请点击\"广播获取MAC\"或者输入正确的FTP密码！", "警告",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1751,8 +1765,8 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             {
                 string TargetMac = this.textBoxTargetMac.Text.ToString().Trim();
                 string paramBuf = this.paramTextBox.Text.ToString();
-                string cmdBuf = "(c" + paramBuf.Length.ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";17&" + paramBuf + "$X)";
-                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty))
+                string cmdBuf = "(c" + System.Text.Encoding.Default.GetByteCount(paramBuf).ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";17&" + paramBuf + "$X)";
+                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty) || paramBuf.Equals("请输入负载参数"))
                 {
                     MessageBox.Show("请点击\"广播获取MAC\"或者输入正确的FTP IP！", "警告",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1815,8 +1829,8 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             {
                 string TargetMac = this.textBoxTargetMac.Text.ToString().Trim();
                 string paramBuf = this.paramTextBox.Text.ToString();
-                string cmdBuf = "(c" + paramBuf.Length.ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";18&" + paramBuf + "$X)";
-                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty))
+                string cmdBuf = "(c" + System.Text.Encoding.Default.GetByteCount(paramBuf).ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";18&" + paramBuf + "$X)";
+                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty) || paramBuf.Equals("请输入负载参数"))
                 {
                     MessageBox.Show("请点击\"广播获取MAC\"或者输入正确的TCP IP！", "警告",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1879,8 +1893,8 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
             {
                 string TargetMac = this.textBoxTargetMac.Text.ToString().Trim();
                 string paramBuf = this.paramTextBox.Text.ToString();
-                string cmdBuf = "(c" + paramBuf.Length.ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";19&" + paramBuf + "$X)";
-                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty))
+                string cmdBuf = "(c" + System.Text.Encoding.Default.GetByteCount(paramBuf).ToString().PadLeft(3, '0') + "0" + "MAC:" + TargetMac + ";19&" + paramBuf + "$X)";
+                if (TargetMac.Equals(string.Empty) || paramBuf.Equals(string.Empty) || paramBuf.Equals("请输入负载参数"))
                 {
                     MessageBox.Show("请点击\"广播获取MAC\"或者输入正确的TCP端口！", "警告",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);

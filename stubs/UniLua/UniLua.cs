@@ -14,6 +14,7 @@ namespace UniLua
         void RegisterGlobalFunc(string name, CSharpFunction func);
         void PushBoolean(bool b);
         void PushInteger(int n);
+        void PushString(string s);
         int L_CheckInteger(int narg);
         string L_CheckString(int narg);
     }
@@ -48,6 +49,11 @@ namespace UniLua
         public void PushInteger(int n)
         {
             stack.Add(n);
+        }
+
+        public void PushString(string s)
+        {
+            stack.Add(s);
         }
 
         public int L_CheckInteger(int narg)

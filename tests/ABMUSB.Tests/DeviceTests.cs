@@ -172,11 +172,11 @@ namespace ABMUSB.Tests
                 app.Connect(pty.ProgramEnd);
                 app.Click("ReadIapButton");
                 Assert.Equal("请点击\"广播获取MAC\"", app.CloseBox("警告"));
-                app.Ui(() =>
-                {
-                    app.Get<TextBox>("textBoxTargetMac").Text = App.Mac;
-                    app.Get<TextBox>("paramTextBox").Text = "";
-                });
+                app.Ui(() => app.Get<TextBox>("textBoxTargetMac").Text = App.Mac);
+                Assert.Equal("请输入负载参数", app.Text("paramTextBox"));
+                app.Click("setFtpPathButton");
+                Assert.Equal("请点击\"广播获取MAC\"或者输入正确的FTP路径！", app.CloseBox("警告"));
+                app.Ui(() => app.Get<TextBox>("paramTextBox").Text = "");
                 app.Click("setTcpPortButton");
                 Assert.Equal("请点击\"广播获取MAC\"或者输入正确的TCP端口！", app.CloseBox("警告"));
                 Assert.Equal("", pty.Received);

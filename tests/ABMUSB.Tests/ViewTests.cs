@@ -4,6 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -29,6 +31,18 @@ namespace ABMUSB.Tests
                 app.Raise("cboPortBaudrate", "OnSelectionChangeCommitted", EventArgs.Empty);
                 Assert.True(serial.IsOpen);
                 Assert.Equal(9600, serial.BaudRate);
+
+                // Windows tells that the port's USB device is gone: WM_DEVICECHANGE, DBT_DEVICEREMOVECOMPLETE, and a
+                // DEV_BROADCAST_PORT (three uints, DBT_DEVTYP_PORT the second, then the name) at an address above 2^31.
+                IntPtr broadcast = Marshal.StringToHGlobalUni("      " + pty.ProgramEnd);
+                Marshal.WriteInt32(broadcast, 4, 3);
+                Message removed = Message.Create(IntPtr.Zero, 0x219, (IntPtr)0x8004, broadcast);
+                app.Ui(() => typeof(frmMain).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.Form, new object[] { removed }));
+                Marshal.FreeHGlobal(broadcast);
+                Assert.Equal("     连接设备", app.Text("btnPortOpen"));
+                Assert.False(serial.IsOpen);
+                app.Click("btnPortOpen");
+                Wait.For(() => serial.IsOpen);
 
                 app.Click("btnPortOpen");
                 Wait.For(() => app.Text("btnPortOpen") == "     连接设备");
