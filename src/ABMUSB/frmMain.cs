@@ -1940,15 +1940,15 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
         private void WriteTcpPortLabel(String str)
         {
-            if (this.ftpPortLabel.InvokeRequired)
+            if (this.tcpPortLabel.InvokeRequired)
             {
                 TcpPortLabelDelegate CalDele = new TcpPortLabelDelegate(WriteTcpPortLabel);
-                this.ftpPortLabel.Invoke(CalDele, new object[] { str });
+                this.tcpPortLabel.Invoke(CalDele, new object[] { str });
             }
             else
             {
-                this.ftpPortLabel.Text = "";
-                this.ftpPortLabel.Text = str;
+                this.tcpPortLabel.Text = "";
+                this.tcpPortLabel.Text = str;
             }
         }
         public string MidStrEx(string sourse, string startstr, string endstr)

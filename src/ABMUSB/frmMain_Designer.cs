@@ -86,7 +86,7 @@ namespace ABMUSB
             this.setFtpPathButton = new System.Windows.Forms.Button();
             this.ReadIapButton = new System.Windows.Forms.Button();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.ftpPortLabel = new System.Windows.Forms.Label();
+            this.tcpPortLabel = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();            
             this.tcpIPLabel = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
@@ -758,7 +758,7 @@ namespace ABMUSB
             // groupBox5
             // 
             this.groupBox5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox5.Controls.Add(this.ftpPortLabel);
+            this.groupBox5.Controls.Add(this.tcpPortLabel);
             this.groupBox5.Controls.Add(this.label16);
             this.groupBox5.Controls.Add(this.tcpIPLabel);
             this.groupBox5.Controls.Add(this.label14);
@@ -793,17 +793,17 @@ namespace ABMUSB
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "当前设备参数";
             // 
-            // ftpPortLabel
+            // tcpPortLabel
             // 
-            this.ftpPortLabel.AutoSize = true;
-            this.ftpPortLabel.Font = new System.Drawing.Font("微软雅黑", 10.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ftpPortLabel.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            this.ftpPortLabel.Location = new System.Drawing.Point(328, 45);
-            this.ftpPortLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.ftpPortLabel.Name = "ftpPortLabel";
-            this.ftpPortLabel.Size = new System.Drawing.Size(17, 19);
-            this.ftpPortLabel.TabIndex = 56;
-            this.ftpPortLabel.Text = "  ";
+            this.tcpPortLabel.AutoSize = true;
+            this.tcpPortLabel.Font = new System.Drawing.Font("微软雅黑", 10.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.tcpPortLabel.ForeColor = System.Drawing.Color.DarkOliveGreen;
+            this.tcpPortLabel.Location = new System.Drawing.Point(328, 45);
+            this.tcpPortLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.tcpPortLabel.Name = "tcpPortLabel";
+            this.tcpPortLabel.Size = new System.Drawing.Size(17, 19);
+            this.tcpPortLabel.TabIndex = 56;
+            this.tcpPortLabel.Text = "  ";
             // 
             // label16
             // 
@@ -1350,7 +1350,7 @@ namespace ABMUSB
         private System.Windows.Forms.Button readFtpPasswordButton;
         private System.Windows.Forms.Button readFtpNameButton;
         private System.Windows.Forms.GroupBox grpSetPara;
-        private System.Windows.Forms.Label ftpPortLabel;
+        private System.Windows.Forms.Label tcpPortLabel;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label tcpIPLabel;
         private System.Windows.Forms.Label label14;

@@ -52,7 +52,7 @@ namespace ABMUSB.Tests
                     + "SimIccid:[8986001]!  FtpUsername:[abm]!  FtpPassword:[pw]!  FtpFolder:[/fw]!  FtpIP:[127.0.0.1]!  TcpIP:[127.0.0.2]!  TcpPort:[9000]!");
                 Assert.Equal("获取硬件信息成功！", app.CloseBox("硬件回复"));
                 string[] labels = { "curAppLabel", "bootVerLabel", "appVerLabel", "csqLabel", "ec20VolLabel", "simLabel",
-                    "ftpNameLabel", "ftpPasswordLabel", "ftpPathLabel", "ftpIPLabel", "tcpIPLabel", "ftpPortLabel" };
+                    "ftpNameLabel", "ftpPasswordLabel", "ftpPathLabel", "ftpIPLabel", "tcpIPLabel", "tcpPortLabel" };
                 string[] values = { "0002", "B1.02", "A2.10", "25", "3800 mV", "8986001", "abm", "pw", "/fw", "127.0.0.1", "127.0.0.2", "9000" };
                 for (int i = 0; i < labels.Length; i++)
                 {
@@ -122,7 +122,7 @@ namespace ABMUSB.Tests
                 Assert.Equal(Frame + "09&0$X)", pty.Take("$X)"));
                 pty.Reply("09", "*GET* TcpPort:[9000]!");
                 Assert.Equal("当前TCP PORT: 9000", app.CloseBox("硬件回复"));
-                Assert.Equal("9000", app.Text("ftpPortLabel"));
+                Assert.Equal("9000", app.Text("tcpPortLabel"));
             }
         }
 
