@@ -209,7 +209,7 @@ namespace ABMUSB
             this.ReadIapButton.Enabled = false;
 
             this.readFtpNameButton.Enabled = false;
-            this.setFtpNameButton.Enabled = false; ;
+            this.setFtpNameButton.Enabled = false;
             this.readFtpPasswordButton.Enabled = false;
             this.setFtpPasswordButton.Enabled = false;
             this.readFtpIPButton.Enabled = false;
@@ -234,7 +234,7 @@ namespace ABMUSB
             this.ReadIapButton.Enabled = true;
 
             this.readFtpNameButton.Enabled = true;
-            this.setFtpNameButton.Enabled = true; ;
+            this.setFtpNameButton.Enabled = true;
             this.readFtpPasswordButton.Enabled = true;
             this.setFtpPasswordButton.Enabled = true;
             this.readFtpIPButton.Enabled = true;
@@ -1112,7 +1112,7 @@ MessageBoxButtons.OK, MessageBoxIcon.Warning);
         {
             try
             {
-                byte[] strByte = System.Text.Encoding.Default.GetBytes(text); ;
+                byte[] strByte = System.Text.Encoding.Default.GetBytes(text);
                 List<byte> buffer = new List<byte>() { };
                 buffer.AddRange(strByte);
                 if (chkNewline.Checked)
