@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ABMUSB.Tests
 {
-    // The device jobs, through the serial port to the device end of a pty pair; the test answers there.
+    // The commands to the device, through the serial port to the device end of a pty pair; the test answers there.
     public class DeviceTests
     {
         private const string Frame = "(c0010MAC:" + App.Mac + ";";
